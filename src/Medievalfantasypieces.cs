@@ -8,7 +8,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.Rendering;
 
 namespace Medievalfantasypieces
 {
