@@ -139,9 +139,36 @@ namespace PieceManager
 
         private static void AddPiecesToWorld(ZNetScene __instance)
         {
+            BindConfigs();
             foreach (BuildPiece piece in registeredPieces)
             {
                 piece.AddTo(__instance);
+            }
+        }
+
+        /// <summary>
+        /// Binds the settings of the pieces that have none yet, which is all of them at the first world load. Each
+        /// plugin is looked up once and its file written once, not once a setting.
+        /// </summary>
+        private static void BindConfigs()
+        {
+            foreach (IGrouping<Assembly, BuildPiece> pieces in registeredPieces
+                         .Where(piece => ConfigurationEnabled && !piece.SpecialProperties.NoConfig && piece._craftingStationConfig == null)
+                         .GroupBy(piece => piece._pluginAssembly))
+            {
+                ConfigFile config = UnityEngine.Object.FindObjectsOfType<BaseUnityPlugin>()
+                    .First(plugin => plugin.GetType().Assembly == pieces.Key).Config;
+                bool saveOnConfigSet = config.SaveOnConfigSet;
+                config.SaveOnConfigSet = false;
+                foreach (BuildPiece piece in pieces)
+                {
+                    piece.BindConfig(config);
+                }
+                config.SaveOnConfigSet = saveOnConfigSet;
+                if (saveOnConfigSet)
+                {
+                    config.Save();
+                }
             }
         }
 
@@ -156,7 +183,6 @@ namespace PieceManager
             List<(string Item, int Amount, bool Recover)> requirements = RequiredItems.Requirements;
             if (ConfigurationEnabled && !SpecialProperties.NoConfig)
             {
-                BindConfig();
                 table = _craftingStationConfig!.Value;
                 requirements = ParseCosts(_craftingCostsConfig!.Value);
             }
@@ -196,18 +222,11 @@ namespace PieceManager
         }
 
         /// <summary>
-        /// Binds "Crafting Station" and "Crafting Costs" in a section named by the prefab, at the first world load,
-        /// with the piece's own values as defaults.
+        /// Binds "Crafting Station" and "Crafting Costs" in a section named by the prefab, with the piece's own
+        /// values as defaults.
         /// </summary>
-        private void BindConfig()
+        private void BindConfig(ConfigFile config)
         {
-            if (_craftingStationConfig != null)
-            {
-                return;
-            }
-
-            ConfigFile config = UnityEngine.Object.FindObjectsOfType<BaseUnityPlugin>()
-                .First(plugin => plugin.GetType().Assembly == _pluginAssembly).Config;
             string costs = string.Join(",", RequiredItems.Requirements.Select(requirement =>
                 requirement.Item + ":" + requirement.Amount + ":" + requirement.Recover));
             _craftingStationConfig = config.Bind(Prefab.name, "Crafting Station", Crafting.Table,
