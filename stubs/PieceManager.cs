@@ -40,11 +40,13 @@ namespace PieceManager
         }
     }
 
+    internal readonly record struct Requirement(string Item, int Amount, bool Recover);
+
     public class RequiredItemList
     {
-        internal readonly List<(string Item, int Amount, bool Recover)> Requirements = new();
+        internal readonly List<Requirement> Requirements = new();
 
-        public void Add(string item, int amount, bool recover = false) => Requirements.Add((item, amount, recover));
+        public void Add(string item, int amount, bool recover = false) => Requirements.Add(new(item, amount, recover));
     }
 
     public class BuildPieceCategory
@@ -180,7 +182,7 @@ namespace PieceManager
             }
 
             CraftingTable table = Crafting.Table;
-            List<(string Item, int Amount, bool Recover)> requirements = RequiredItems.Requirements;
+            List<Requirement> requirements = RequiredItems.Requirements;
             if (ConfigurationEnabled && !SpecialProperties.NoConfig)
             {
                 table = _craftingStationConfig!.Value;
@@ -238,16 +240,16 @@ namespace PieceManager
         /// <summary>
         /// Reads "Item:Amount:Recover" entries; Recover may be left out, and an entry that does not parse is skipped.
         /// </summary>
-        private static List<(string Item, int Amount, bool Recover)> ParseCosts(string costs)
+        private static List<Requirement> ParseCosts(string costs)
         {
-            List<(string Item, int Amount, bool Recover)> requirements = new();
+            List<Requirement> requirements = new();
             foreach (string entry in costs.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
             {
                 string[] parts = entry.Split(':', StringSplitOptions.TrimEntries);
                 bool recover = false;
                 if (parts.Length >= 2 && int.TryParse(parts[1], out int amount) && (parts.Length == 2 || bool.TryParse(parts[2], out recover)))
                 {
-                    requirements.Add((parts[0], amount, recover));
+                    requirements.Add(new(parts[0], amount, recover));
                 }
             }
             return requirements;
