@@ -57,16 +57,28 @@ namespace BepInEx
         public static ISynchronizeInvoke SynchronizingObject { get; } = new MainThread();
 
         /// <summary>
-        /// There is no Unity main thread here, so each call runs at once, one at a time under a single lock, as
-        /// calls queued to one thread would.
+        /// There is no Unity main thread here. A queued call runs a frame later, as Unity's main thread would run it
+        /// at its next frame, so a config file being saved in place is read once the save is done, not half-written;
+        /// calls run one at a time under a single lock, in the order queued.
         /// </summary>
         private class MainThread : ISynchronizeInvoke
         {
+            private static readonly TimeSpan _frameTime = TimeSpan.FromSeconds(1.0 / 60);
+
             private readonly object _lock = new();
+            private Task _queue = Task.CompletedTask;
 
             public bool InvokeRequired => true;
 
-            public IAsyncResult BeginInvoke(Delegate method, object?[]? args) => Task.FromResult(Invoke(method, args));
+            public IAsyncResult BeginInvoke(Delegate method, object?[]? args)
+            {
+                lock (_lock)
+                {
+                    Task<object?> call = Task.WhenAll(_queue, Task.Delay(_frameTime)).ContinueWith(_ => Invoke(method, args));
+                    _queue = call;
+                    return call;
+                }
+            }
 
             public object? EndInvoke(IAsyncResult result) => ((Task<object?>)result).Result;
 

@@ -101,7 +101,7 @@ namespace Medievalfantasypieces.Tests
         }
 
         /// <summary>
-        /// Saves as many editors do: the whole new text into a temporary file, renamed over the config file.
+        /// Saves in place, as many editors do: the file is cut to nothing, then the whole new text is written into it.
         /// </summary>
         protected static void EditConfig(params (string Old, string New)[] edits)
         {
@@ -111,8 +111,7 @@ namespace Medievalfantasypieces.Tests
                 Assert.Contains(oldText, text);
                 text = text.Replace(oldText, newText);
             }
-            File.WriteAllText(ConfigPath + ".tmp", text);
-            File.Move(ConfigPath + ".tmp", ConfigPath, true);
+            File.WriteAllText(ConfigPath, text);
         }
 
         protected static void WaitFor(Func<bool> condition)
