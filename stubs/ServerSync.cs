@@ -1,15 +1,11 @@
 // Stand-in for ServerSync, the library that sends a server's config values to the players who join it. No game
-// server runs here, so this keeps what it is given and syncs nothing: each player keeps the local values.
-using System.Collections.Generic;
+// server runs here, so this syncs nothing: each player keeps the local values.
 using BepInEx.Configuration;
 
 namespace ServerSync
 {
     public class ConfigSync
     {
-        private readonly List<object> _configEntries = new();
-        private ConfigEntryBase? _lockingConfigEntry;
-
         public ConfigSync(string name)
         {
             Name = name;
@@ -20,17 +16,14 @@ namespace ServerSync
         public string? CurrentVersion { get; set; }
         public string? MinimumRequiredVersion { get; set; }
 
+        /// <summary>
+        /// With no server, there is no one whose lock could keep a player from editing the local values.
+        /// </summary>
         public void AddLockingConfigEntry<T>(ConfigEntry<T> lockingConfig)
         {
-            _lockingConfigEntry = lockingConfig;
         }
 
-        public SyncedConfigEntry<T> AddConfigEntry<T>(ConfigEntry<T> configEntry)
-        {
-            SyncedConfigEntry<T> syncedEntry = new(configEntry);
-            _configEntries.Add(syncedEntry);
-            return syncedEntry;
-        }
+        public SyncedConfigEntry<T> AddConfigEntry<T>(ConfigEntry<T> configEntry) => new(configEntry);
     }
 
     public class SyncedConfigEntry<T>
