@@ -2284,17 +2284,24 @@ namespace Medievalfantasypieces
         {
             bool saveOnConfigSet = Config.SaveOnConfigSet;
             Config.SaveOnConfigSet = false;
-            // Reload pushes the file's values into the bound entries. Entries whose value changes
-            // raise SettingChanged, which is how edits to the admin-only settings reach the
-            // pieces.
-            if (reload)
-                Config.Reload();
-            // Writes the values back so the file again lists every bound entry with its
-            // description.
-            Config.Save();
-            if (saveOnConfigSet)
+            try
             {
-                Config.SaveOnConfigSet = saveOnConfigSet;
+                // Reload pushes the file's values into the bound entries. Entries whose value changes
+                // raise SettingChanged, which is how edits to the admin-only settings reach the
+                // pieces.
+                if (reload)
+                    Config.Reload();
+                // Writes the values back so the file again lists every bound entry with its
+                // description.
+                Config.Save();
+            }
+            finally
+            {
+                // Also when the file fails to parse, so later changes are still saved.
+                if (saveOnConfigSet)
+                {
+                    Config.SaveOnConfigSet = saveOnConfigSet;
+                }
             }
         }
 

@@ -101,6 +101,10 @@ namespace Medievalfantasypieces.Tests
             WaitFor(() => Reloads > reloads);
             Assert.Equal(Toggle.Off, Entry("1 - General", "Lock Configuration").Value);
             Assert.True(Registered("Pueza_C_1_1").SpecialProperties.AdminOnly);
+
+            // The failed reload left saving on change as it was: a value set in the game is written at once.
+            Entry("2 - Admin Only", "Pueza_C_1_2").Value = Toggle.On;
+            Assert.Contains("Pueza_C_1_2 = On", File.ReadAllText(ConfigPath));
         }
 
         [Fact]
