@@ -2230,7 +2230,9 @@ namespace Medievalfantasypieces
         /// </summary>
         private void ReadConfigValues(object sender, FileSystemEventArgs e)
         {
-            DateTime now = DateTime.Now;
+            // UTC, so the clocks going back an hour in autumn do not hold every reload back for
+            // that hour.
+            DateTime now = DateTime.UtcNow;
             long ticksSinceLastReload = now.Ticks - _lastConfigReloadTime.Ticks;
             // Worked example: an event 0.4 s after the last reload gives 4,000,000 ticks, which is
             // less than 10,000,000, so it is ignored. Because _lastConfigReloadTime starts at tick
