@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -134,6 +135,10 @@ namespace Medievalfantasypieces.Tests
             {
                 Unload();
             }
+            // Watcher calls queued before the unload still run a frame later: waits for them, so none of them
+            // reads or rewrites the next test's file.
+            ISynchronizeInvoke mainThread = ThreadingHelper.SynchronizingObject;
+            mainThread.EndInvoke(mainThread.BeginInvoke(new Action(() => { }), null));
             Localization.instance.SetLanguage("English");
             Console.SetOut(_console);
         }
