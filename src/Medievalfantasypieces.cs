@@ -44,10 +44,10 @@ namespace Medievalfantasypieces
         private FileSystemWatcher _watcher;
         private DateTime _lastConfigReloadTime;
         /// <summary>
-        /// DateTime ticks are 100 ns each, so 10,000,000 ticks equal 1 s. This is the minimum gap
+        /// DateTime ticks are 100 ns each, so one second is 10,000,000 ticks. This is the minimum gap
         /// between two reloads triggered by the watcher.
         /// </summary>
-        private const long RELOAD_DELAY = 10000000; // One second
+        private const long RELOAD_DELAY = TimeSpan.TicksPerSecond;
 
         /// <summary>
         /// Used for on/off settings so the config file shows On and Off instead of true and false.
