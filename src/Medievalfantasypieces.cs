@@ -2174,11 +2174,10 @@ namespace Medievalfantasypieces
                     piece.SpecialProperties.AdminOnly = _adminOnlyAll.Value == Toggle.On || entry.Value == Toggle.On;
             }
 
-            Assembly assembly = Assembly.GetExecutingAssembly();
             // PatchAll scans this assembly and applies the ZNetScene patch below. It has to be in
             // place before the game's ZNetScene wakes, because the postfix acts only at that
             // moment.
-            _harmony.PatchAll(assembly);
+            _harmony.PatchAll(Assembly.GetExecutingAssembly());
             // Started after every entry is bound, so a reload always finds the full set of entries
             // to fill.
             SetupWatcher();
@@ -2262,7 +2261,7 @@ namespace Medievalfantasypieces
                     MedievalfantasypiecesLogger.LogDebug("Reloading configuration...");
                     SaveWithRespectToConfigSet(true);
                     MedievalfantasypiecesLogger.LogInfo(
-                        $"Configuration reload complete.");
+                        "Configuration reload complete.");
                 }
                 catch (Exception ex)
                 {
