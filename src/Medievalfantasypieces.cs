@@ -2408,10 +2408,10 @@ namespace Medievalfantasypieces
                 if (piece.Prefab == null) continue;
 
                 // Piece.m_placeEffect
-                var piecePiece = piece.Prefab.GetComponent<Piece>();
+                var pieceComponent = piece.Prefab.GetComponent<Piece>();
                 // Piece, WearNTear and Door are each optional on a prefab. Only the components
                 // actually present are processed.
-                if (piecePiece != null) swapped += Swap(__instance, piecePiece.m_placeEffect);
+                if (pieceComponent != null) swapped += Swap(__instance, pieceComponent.m_placeEffect);
 
                 // WearNTear.m_destroyedEffect / m_hitEffect / m_switchEffect
                 var wnt = piece.Prefab.GetComponent<WearNTear>();
