@@ -41,7 +41,7 @@ namespace Medievalfantasypieces
         private static readonly ConfigSync ConfigSync = new ConfigSync(ModGUID)
             { DisplayName = ModName, CurrentVersion = ModVersion, MinimumRequiredVersion = ModVersion };
 
-        private FileSystemWatcher _watcher;
+        private FileSystemWatcher? _watcher;
         private DateTime _lastConfigReloadTime;
         /// <summary>
         /// DateTime ticks are 100 ns each, so one second is 10,000,000 ticks. This is the minimum gap
