@@ -6,12 +6,14 @@ namespace ServerSync
 {
     public class ConfigSync
     {
+        /// <summary>
+        /// The name would tell this plugin's values apart from other plugins' on the wire; with no server, nothing
+        /// is sent.
+        /// </summary>
         public ConfigSync(string name)
         {
-            Name = name;
         }
 
-        public string Name { get; }
         public string? DisplayName { get; set; }
         public string? CurrentVersion { get; set; }
         public string? MinimumRequiredVersion { get; set; }
@@ -23,17 +25,11 @@ namespace ServerSync
         {
         }
 
-        public SyncedConfigEntry<T> AddConfigEntry<T>(ConfigEntry<T> configEntry) => new(configEntry);
+        public SyncedConfigEntry<T> AddConfigEntry<T>(ConfigEntry<T> configEntry) => new();
     }
 
     public class SyncedConfigEntry<T>
     {
-        public SyncedConfigEntry(ConfigEntry<T> sourceConfig)
-        {
-            SourceConfig = sourceConfig;
-        }
-
-        public ConfigEntry<T> SourceConfig { get; }
         public bool SynchronizedConfig { get; set; } = true;
     }
 }
