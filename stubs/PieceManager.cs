@@ -139,6 +139,11 @@ namespace PieceManager
             registeredPieces.Add(this);
         }
 
+        /// <summary>
+        /// Whether the piece's station and costs come from its settings rather than from code.
+        /// </summary>
+        private bool HasConfig => ConfigurationEnabled && !SpecialProperties.NoConfig;
+
         private static void AddPiecesToWorld(ZNetScene __instance)
         {
             BindConfigs();
@@ -155,7 +160,7 @@ namespace PieceManager
         private static void BindConfigs()
         {
             foreach (IGrouping<Assembly, BuildPiece> pieces in registeredPieces
-                         .Where(piece => ConfigurationEnabled && !piece.SpecialProperties.NoConfig && piece._craftingStationConfig == null)
+                         .Where(piece => piece.HasConfig && piece._craftingStationConfig == null)
                          .GroupBy(piece => piece._pluginAssembly))
             {
                 ConfigFile config = UnityEngine.Object.FindObjectsOfType<BaseUnityPlugin>()
@@ -183,7 +188,7 @@ namespace PieceManager
 
             CraftingTable table = Crafting.Table;
             List<Requirement> requirements = RequiredItems.Requirements;
-            if (ConfigurationEnabled && !SpecialProperties.NoConfig)
+            if (HasConfig)
             {
                 table = _craftingStationConfig!.Value;
                 requirements = ParseCosts(_craftingCostsConfig!.Value);
